@@ -25,8 +25,8 @@ namespace ConsoleApplication13
             // which share indexes.
             for (i = 0; i < 90; i++)
             {
-                // The string == test is case-sensitive and ordinal, so "Mast" does not match the
-                // lowercase entry "mast". A null line from ReadLine matches nothing and returns 0.
+                // Main trims and lowercases each line before this test, so "Mast" matches the
+                // entry "mast". A null line from ReadLine matches nothing and returns 0.
                 if (w[i] == s)
                     break;
             }
@@ -101,7 +101,7 @@ namespace ConsoleApplication13
                 if (i % 2 == 0)
                 {
                     Console.Write("{0}. PLAYER 1 ---->  ", i + 1);
-                    s1 = Console.ReadLine();
+                    s1 = Console.ReadLine()?.Trim().ToLowerInvariant();
                     v = m.valid(ref s1, ref arr);
                     Console.SetCursorPosition(55, k);
                     if (v == 1)
@@ -123,7 +123,7 @@ namespace ConsoleApplication13
                 else
                 {
                     Console.Write("{0}. PLAYER 2 ---->  ", i + 1);
-                    s1 = Console.ReadLine();
+                    s1 = Console.ReadLine()?.Trim().ToLowerInvariant();
                     v = m.valid(ref s1, ref arr);
                     Console.SetCursorPosition(55, k);
                     if (v == 1)

@@ -42,9 +42,9 @@ namespace ConsoleApplication13.Tests
         [Fact]
         public void AListedWordScoresItsLength()
         {
-            string screen = Play("master", "ram");
-            Assert.Equal(new[] { "6 points awarded", "3 points awarded" }, Messages(screen).Take(2));
-            Assert.Equal((6, 3), Totals(screen));
+            string screen = Play("master", "ram", " MAST ", "mast");
+            Assert.Equal(new[] { "6 points awarded", "3 points awarded", "4 points awarded", "Word already used" }, Messages(screen).Take(4));
+            Assert.Equal((10, 3), Totals(screen));
         }
 
         [Fact]
