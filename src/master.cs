@@ -76,14 +76,11 @@ namespace ConsoleApplication13
                         "stem","stream","tam","tame","tamer","tamers","tames","tams","tar",
                         "tare","tares","tars","taser","tea","team","teams","tear",
                         "tears","teas","term","terms","tram","trams","tsar"};
-            string[] arr;
             // Holds a 1 at index j once w[j] has been scored, so each word scores only once per
             // game, for either player.
             int[] a=new int[90];
             int[] s={0,0};
             master m=new master();
-            // arr and w refer to the same array, not a copy.
-            arr=w;
             string s1;
             // k is the screen row of the current turn. It starts at 10 and grows by 2 per turn, so
             // the ten turns use rows 10 to 28.
@@ -102,17 +99,17 @@ namespace ConsoleApplication13
                 {
                     Console.Write("{0}. PLAYER 1 ---->  ", i + 1);
                     s1 = Console.ReadLine()?.Trim().ToLowerInvariant();
-                    v = m.valid(ref s1, ref arr);
+                    v = m.valid(ref s1, ref w);
                     Console.SetCursorPosition(55, k);
                     if (v == 1)
                     {
-                        p = m.pres(ref s1, ref arr, ref a);
+                        p = m.pres(ref s1, ref w, ref a);
                         if (p == 1)
                         {
                             // A word scores its length, so "master" earns 6.
                             s[0] += s1.Length;
                             Console.Write("{0} points awarded\n", s1.Length);
-                            m.mark(ref s1, ref a, ref arr);
+                            m.mark(ref s1, ref a, ref w);
                         }
                         else
                             Console.Write("Word already used \n");
@@ -124,16 +121,16 @@ namespace ConsoleApplication13
                 {
                     Console.Write("{0}. PLAYER 2 ---->  ", i + 1);
                     s1 = Console.ReadLine()?.Trim().ToLowerInvariant();
-                    v = m.valid(ref s1, ref arr);
+                    v = m.valid(ref s1, ref w);
                     Console.SetCursorPosition(55, k);
                     if (v == 1)
                     {
-                        p = m.pres(ref s1, ref arr, ref a);
+                        p = m.pres(ref s1, ref w, ref a);
                         if (p == 1)
                         {
                             s[1] += s1.Length;
                             Console.Write("{0} points awarded\n",s1.Length);
-                            m.mark(ref s1, ref a, ref arr);
+                            m.mark(ref s1, ref a, ref w);
                         }
                         else
                             Console.Write("Word already used \n");
